@@ -1,4 +1,4 @@
-struct RB
+public struct RB
 {
     public const int AIN1D = 1;
     public const int AIN0D = 0;

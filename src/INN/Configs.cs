@@ -1,6 +1,6 @@
 namespace Seg7ClockControler
 {
-    struct CMD
+    public struct CMD
     {
         public const int SET_DATE = 0x17;
         public const int SET_HOURMODE = 0x21;

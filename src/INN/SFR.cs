@@ -1,4 +1,4 @@
-enum SFR
+public enum SFR
 {
     DIDR = 0x21,
     UBRRH = 0x22,
